@@ -33,9 +33,9 @@ namespace SilverlightApplication1
             get { return selectedValue; }
             set
             {
-                // This compares references, so an equal enum value boxed separately still counts
-                // as a change and raises PropertyChanged.
-                if (selectedValue != value)
+                // Compares values, not references, so an equal enum value boxed separately is no
+                // change and raises nothing.
+                if (!Equals(selectedValue, value))
                 {
                     selectedValue = value;
                     OnPropertyChanged("SelectedValue");
