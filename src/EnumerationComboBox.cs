@@ -27,6 +27,13 @@ namespace SilverlightApplication1
 
             var value = myControl.DataContext as Enum;
 
+            // A DataContext that is null or not an enum has no members to list.
+            if (value == null)
+            {
+                myControl.ItemsSource = null;
+                return;
+            }
+
             myControl.ItemsSource = EnumHelper.GetListOfItems(value.GetType());
 
             // Matching is by text, so Hover selects the item whose Value prints as Hover.
