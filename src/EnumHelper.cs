@@ -177,7 +177,8 @@ namespace SilverlightApplication1
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            // Hashes the text that Equals compares, so equal items hash alike.
+            return Value != null ? Value.ToString().GetHashCode() : 0;
         }
     }
 }
