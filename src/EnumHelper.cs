@@ -138,15 +138,15 @@ namespace SilverlightApplication1
         {
             if (value != null)
             {
-                var eumItem = value as EnumHelperItem;
+                var enumItem = value as EnumHelperItem;
 
-                if (eumItem.Value != null)
+                if (enumItem.Value != null)
                 {
                     // Parses the item's own text back into its enum type; ignoreCase is false, so
                     // the match is case-sensitive.
                     return Enum.Parse(
-                        eumItem.Value.GetType(),
-                        eumItem.Value.ToString(),
+                        enumItem.Value.GetType(),
+                        enumItem.Value.ToString(),
                         false );
                 }
             }
