@@ -57,8 +57,7 @@ namespace SilverlightApplication1
 
             foreach (var field in query)
             {
-                object val = field.GetValue(enumType);
-                enumValList.Add(val);
+                enumValList.Add(field.GetValue(enumType));
             }
 
             return enumValList.ToArray();
@@ -83,8 +82,7 @@ namespace SilverlightApplication1
 
             foreach (var field in query)
             {
-                object val = field.GetValue(enumType);
-                values.Add(new EnumHelperItem(index, val));
+                values.Add(new EnumHelperItem(index, field.GetValue(enumType)));
                 index++;
             }
 
